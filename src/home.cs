@@ -4,7 +4,7 @@ using UnityEngine;
 /// Home button that resets timeScale, which pause may have left at 0, before loading Menu.
 /// </summary>
 public class home : MonoBehaviour {
-	public GUITexture a;
+	public GUITexture homeButton;
 	public Texture2D[] home_tex;
 	public AudioClip click;
 	// Use this for initialization
@@ -18,13 +18,13 @@ public class home : MonoBehaviour {
 	}
 	void OnMouseUp()
 	{
-		a.texture=home_tex[0];
+		homeButton.texture=home_tex[0];
 		Time.timeScale=1;
 		Application.LoadLevel("Menu");
 	}
 	void OnMouseDown()
 	{
 		audio.PlayOneShot(click);
-		a.texture=home_tex[1];
+		homeButton.texture=home_tex[1];
 	}	
 }
