@@ -6,32 +6,32 @@ using UnityEngine;
 /// </summary>
 public class LevelComplete : MonoBehaviour {
 	// Use this for initialization
-	public int num2;
-	public string str;
-	public string levelnum;
+	public int world;
+	public string key;
+	public string levelName;
 	public int lnum;
 	void Start () 
 	{
-		num2=WorldUnlock.num;
-		levelnum=Application.loadedLevelName;
-		// Scene names carry the level after two characters, so "w13" gives 13.
-		lnum=int.Parse(levelnum.Substring(2));
+		world=WorldUnlock.num;
+		levelName=Application.loadedLevelName;
+		// Scene names carry the level after two characters, so "w13" gives 3 and "w110" gives 10.
+		lnum=int.Parse(levelName.Substring(2));
 		if(WorldUnlock.num==1)
-		str="w1";
+		key="w1";
 		if(WorldUnlock.num==2)
-		str="w2";
+		key="w2";
 		if(WorldUnlock.num==3)
-		str="w3";
+		key="w3";
 		// Stores the highest level reached per world, so replaying an earlier level never lowers
 		// it.
-		PlayerPrefs.SetInt(str,Mathf.Max(lnum,PlayerPrefs.GetInt(str)));
+		PlayerPrefs.SetInt(key,Mathf.Max(lnum,PlayerPrefs.GetInt(key)));
 		// Finishing level 10 or later of a world raises the "world" unlock index used by
 		// WorldUnlock.
-		if(lnum>=10&&str=="w1")
+		if(lnum>=10&&key=="w1")
 		PlayerPrefs.SetInt("world",Mathf.Max(1,PlayerPrefs.GetInt("world")));
-		else if(lnum>=10&&str=="w2")
+		else if(lnum>=10&&key=="w2")
 		{
-			print ("levelnum"+levelnum.Substring(2));
+			print ("levelnum"+levelName.Substring(2));
 			PlayerPrefs.SetInt("world",2);
 		}
 	}
